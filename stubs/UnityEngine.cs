@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: only what the scripts call, and the engine's part of running them.
+// A stand-in for the Unity engine: what the scripts call, and the engine's part of running them.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -9,37 +9,19 @@ namespace UnityEngine
 	{
 	}
 
-	public struct Vector3
+#pragma warning disable 660, 661
+	public struct Vector3(float x, float y, float z)
 	{
-		public float x, y, z;
-		public static Vector3 zero => new Vector3(0, 0, 0);
-
-		public Vector3(float x, float y, float z)
-		{
-			this.x = x;
-			this.y = y;
-			this.z = z;
-		}
-
-		public static bool operator ==(Vector3 a, Vector3 b) => a.x == b.x && a.y == b.y && a.z == b.z;
-		public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
-		public override bool Equals(object o) => o is Vector3 v && this == v;
-		public override int GetHashCode() => (x, y, z).GetHashCode();
+		public float x = x, y = y, z = z;
+		public static Vector3 zero => default;
+		public static bool operator ==(Vector3 a, Vector3 b) => a.Equals(b);
+		public static bool operator !=(Vector3 a, Vector3 b) => !a.Equals(b);
 		public override string ToString() => $"({x}, {y}, {z})";
 	}
 
-	public struct Rect
+	public struct Rect(float x, float y, float width, float height)
 	{
-		public float x, y, width, height;
-
-		public Rect(float x, float y, float width, float height)
-		{
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
-		}
-
+		public float width = width, height = height;
 		public float xMin => x;
 		public float xMax => x + width;
 		public float yMin => y;
@@ -81,8 +63,8 @@ namespace UnityEngine
 
 	public class GameObject
 	{
-		static List<GameObject> made = new List<GameObject>();
-		List<Component> components = new List<Component>();
+		static List<GameObject> made = new();
+		List<Component> components = new();
 		public string name;
 		public Transform transform;
 
@@ -95,7 +77,7 @@ namespace UnityEngine
 
 		string path => transform.parent == null ? name : transform.parent.gameObject.path + "/" + name;
 
-		public static GameObject Find(string name) => made.Find(g => g.path == name || g.path.EndsWith("/" + name));
+		public static GameObject Find(string name) => made.Find(g => ("/" + g.path).EndsWith("/" + name));
 
 		public Component GetComponent(string type) => components.Find(c => c.GetType().Name == type);
 

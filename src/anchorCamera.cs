@@ -89,9 +89,7 @@ public class anchorCamera : MonoBehaviour
                     pos.y = Mathf.RoundToInt(pos.y);
             }   
             pos = uiCamera.ScreenToWorldPoint(pos);
-            // The z given to ScreenToWorldPoint is the distance from the camera, and the world z
-            // is then set to that same value.
-            pos.z = relativeOffset.z;
+            // The z given to ScreenToWorldPoint is the distance from the camera.
             // Writing only on change leaves the transform untouched on frames where nothing moved.
             if (mTrans.position != pos)
                 mTrans.position = pos;

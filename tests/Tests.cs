@@ -26,13 +26,13 @@ public class Tests
 	[InlineData(anchorCamera.Side.Center, 8, 2)]
 	public void AnchorCameraPinsToSideWithOffsetSnappedToPixels(anchorCamera.Side side, float x, float y)
 	{
-		Assert.Equal(new Vector3(x, y, 3), Anchor(side, true));
+		Assert.Equal(new Vector3(x, y, -7), Anchor(side, true));
 	}
 
 	[Fact]
 	public void AnchorCameraSnapsOnlyWhenOrthographicAndStaysWithoutCamera()
 	{
-		Assert.Equal(new Vector3(8.25f, 2, 3), Anchor(anchorCamera.Side.Center, false));
+		Assert.Equal(new Vector3(8.25f, 2, -7), Anchor(anchorCamera.Side.Center, false));
 		Assert.Equal(new Vector3(7, 7, 7), Anchor(anchorCamera.Side.Center, true, false));
 	}
 

@@ -50,9 +50,8 @@ public class anchorCamera : MonoBehaviour
 
             float x = (rect.xMin + rect.xMax) * 0.5f;
             float y = (rect.yMin + rect.yMax) * 0.5f;
-			float z = relativeOffset.z;
 			
-            pos = new Vector3(x, y, z);  
+            pos = new Vector3(x, y, relativeOffset.z);  
 
 
             if (side != Side.Center)
@@ -73,13 +72,10 @@ public class anchorCamera : MonoBehaviour
 
             } 
 
-			float width = rect.width;
-			float height = rect.height;
-			
 			// Offsets are fractions of the camera's pixel rect, so 0.1 on a 1920-wide view shifts
 			// the object 192 pixels.
-			pos.x +=  relativeOffset.x*width;
-			pos.y +=  relativeOffset.y*height;
+			pos.x +=  relativeOffset.x*rect.width;
+			pos.y +=  relativeOffset.y*rect.height;
 			
             if (uiCamera.orthographic)
             {
